@@ -67,24 +67,24 @@ public class ForGameMusic : MonoBehaviour {
     	// case below, so nothing starts.
     	if(PlayerPrefs.GetString("MUSIC_CHECK") !="KAPALI")
     	{
-		// A track qualifies when its playback time is 0 and the other three are silent, which is
-		// true both at start and after a track ends.
-		if(AmazingPlan.time==0 && FigLeafRag.isPlaying == false && PluckyDaisy.isPlaying ==false && RoyalBanana.isPlaying == false)
+		// A track qualifies when it was the one playing (music_number 1.2 to 4.2; at start 0 counts
+		// as RoyalBanana's) and it has ended: its time is back to 0 and the other three are silent.
+		if(music_number==1.2f && AmazingPlan.time==0 && FigLeafRag.isPlaying == false && PluckyDaisy.isPlaying ==false && RoyalBanana.isPlaying == false)
 		{
 		amazingplan=true;
 		}
 		
-		if(FigLeafRag.time==0 && AmazingPlan.isPlaying == false && PluckyDaisy.isPlaying ==false && RoyalBanana.isPlaying == false)
+		if(music_number==2.2f && FigLeafRag.time==0 && AmazingPlan.isPlaying == false && PluckyDaisy.isPlaying ==false && RoyalBanana.isPlaying == false)
 		{
 		figleafrag=true;
 		}
 	    
-	    if(PluckyDaisy.time==0 && FigLeafRag.isPlaying == false && AmazingPlan.isPlaying ==false && RoyalBanana.isPlaying == false)
+	    if(music_number==3.2f && PluckyDaisy.time==0 && FigLeafRag.isPlaying == false && AmazingPlan.isPlaying ==false && RoyalBanana.isPlaying == false)
 		{
 		pluckydaisy=true;
 		}
 	    
-	    if(RoyalBanana.time==0 && FigLeafRag.isPlaying == false && PluckyDaisy.isPlaying ==false && AmazingPlan.isPlaying == false)
+	    if((music_number==4.2f || music_number==0) && RoyalBanana.time==0 && FigLeafRag.isPlaying == false && PluckyDaisy.isPlaying ==false && AmazingPlan.isPlaying == false)
 		{
 		royalbanana=true;
 		}
@@ -94,9 +94,9 @@ public class ForGameMusic : MonoBehaviour {
 	    
 	    
 	    
-	   // Each flag maps a finished or unstarted track to the next number: AmazingPlan → 2,
-	   // FigLeafRag → 3, PluckyDaisy → 4, RoyalBanana → 1. When several flags are set in one
-	   // frame, the last one checked wins.
+	   // Each flag maps the finished track to the next number: AmazingPlan → 2, FigLeafRag → 3,
+	   // PluckyDaisy → 4, RoyalBanana → 1, so the playlist starts with AmazingPlan and goes
+	   // round. Only one flag can be set in a frame.
 	   if(amazingplan)
 	    {
 	    music_number=2;

@@ -1,0 +1,5 @@
+// TEMPORARY: replaced by TutorialScene.cs.
+public static partial class Scenes
+{
+    static void Tutorial() { }
+}
