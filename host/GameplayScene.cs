@@ -37,9 +37,10 @@ public static partial class Scenes
     /// <summary>
     /// "Bird": its rigidbody and outer collider, the scripts that steer it, feed it, drop its poo
     /// and draw its gauges, the "BIRD" model with its clothes, the body "Ikincikus", the stone
-    /// trigger ahead of it, and the Shield and CoinMagnet that power-ups turn on.
+    /// trigger ahead of it, and the Shield and CoinMagnet that power-ups turn on. Steered by
+    /// AccAndJoy, or by the mouse joystick Joystick (the Tutorial's).
     /// </summary>
-    internal static GameObject BuildBird(Vector3 position)
+    internal static GameObject BuildBird(Vector3 position, bool mouseJoystick = false)
     {
         GameObject bok = Poo("Bok", -0.05f, -1f), ishal = Poo("Ishal", -0.05f, -1f);
         var bird = Obj("Bird", position, null);
@@ -65,9 +66,18 @@ public static partial class Scenes
         var model = Obj("BIRD", position, bird.transform);
         model.AddComponent<MeshRenderer>();
         model.AddComponent<Animation>();
-        var joy = bird.AddComponent<AccAndJoy>();
-        joy.bird = bird;
-        joy.BIRD = model.transform;
+        if (mouseJoystick)
+        {
+            var mouse = bird.AddComponent<Joystick>();
+            mouse.bird = bird;
+            mouse.BIRD = model.transform;
+        }
+        else
+        {
+            var joy = bird.AddComponent<AccAndJoy>();
+            joy.bird = bird;
+            joy.BIRD = model.transform;
+        }
         var clothes = bird.AddComponent<ClothesController>();
         clothes.mybird = model.transform;
         clothes.mybirdhair = Part("kirpik", model, true).transform;

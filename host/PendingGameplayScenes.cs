@@ -1,5 +1,0 @@
-// TEMPORARY: replaced by TutorialScene.cs.
-public static partial class Scenes
-{
-    static void Tutorial() { }
-}
