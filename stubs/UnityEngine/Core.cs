@@ -14,13 +14,11 @@ namespace UnityEngine
         public static float timeScale = 1f;
         public static float deltaTime { get; private set; }
         public static float time { get; private set; }
-        public static float realtimeSinceStartup { get; private set; }
-        internal static void Reset() { timeScale = 1f; deltaTime = 0; time = 0; realtimeSinceStartup = 0; }
+        internal static void Reset() { timeScale = 1f; deltaTime = 0; time = 0; }
         internal static void Advance()
         {
             deltaTime = Engine.FrameTime * timeScale;
             time += deltaTime;
-            realtimeSinceStartup += Engine.FrameTime;
         }
     }
 
@@ -34,12 +32,10 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId { get; internal set; }
         /// <summary>Pixels from the bottom left, as the engine measures touches.</summary>
         public Vector2 position { get; internal set; }
         public Vector2 deltaPosition { get; internal set; }
         public TouchPhase phase { get; internal set; }
-        public int tapCount { get; internal set; }
     }
 
     public enum KeyCode
@@ -83,7 +79,7 @@ namespace UnityEngine
             {
                 Vector2 p = pendingTouch.Value;
                 TouchPhase phase = !held ? TouchPhase.Began : p == touchPosition ? TouchPhase.Stationary : TouchPhase.Moved;
-                current = new Touch { position = p, deltaPosition = held ? p - touchPosition : Vector2.zero, phase = phase, tapCount = 1 };
+                current = new Touch { position = p, deltaPosition = held ? p - touchPosition : Vector2.zero, phase = phase };
                 touchPosition = p;
                 held = true;
                 pendingTouch = null;
@@ -91,11 +87,11 @@ namespace UnityEngine
             }
             else if (held && pendingRelease)
             {
-                current = new Touch { position = touchPosition, phase = TouchPhase.Ended, tapCount = 1 };
+                current = new Touch { position = touchPosition, phase = TouchPhase.Ended };
                 held = pendingRelease = false;
                 keysUp.Add(KeyCode.Mouse0);
             }
-            else if (held) current = new Touch { position = touchPosition, phase = TouchPhase.Stationary, tapCount = 1 };
+            else if (held) current = new Touch { position = touchPosition, phase = TouchPhase.Stationary };
         }
 
         public static int touchCount { get { return current.HasValue ? 1 : 0; } }
@@ -109,11 +105,9 @@ namespace UnityEngine
         public static Vector3 mousePosition { get { return touchPosition; } }
         public static bool GetMouseButton(int button) { return button == 0 && held; }
         public static bool GetMouseButtonDown(int button) { return button == 0 && phase == TouchPhase.Began; }
-        public static bool GetMouseButtonUp(int button) { return button == 0 && phase == TouchPhase.Ended; }
 
         public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
-        public static bool GetKey(KeyCode key) { return keysDown.Contains(key) || (key == KeyCode.Mouse0 && held); }
         public static bool GetKeyDown(string name) { return keysDown.Any(k => KeyName(k) == name); }
         public static bool GetKeyUp(string name) { return keysUp.Any(k => KeyName(k) == name); }
 

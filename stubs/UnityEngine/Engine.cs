@@ -227,7 +227,6 @@ namespace UnityEngine
                 Transform copyTransform = (Transform)t.CloneFor(null);
                 GameObject copy = new GameObject(t == source.transform ? t.name + "(Clone)" : t.name, copyTransform);
                 copy.activeSelf_ = t.gameObject.activeSelf_;
-                copy.tag = t.gameObject.tag;
                 map[t.gameObject] = copy;
                 map[t] = copyTransform;
                 if (t != source.transform) copyTransform.AttachTo((Transform)map[t.parent]);
@@ -359,12 +358,6 @@ namespace UnityEngine
                 co.done = true;
                 coroutines.Remove(co);
             }
-        }
-
-        internal static IEnumerator InvokeLater(MonoBehaviour owner, string method, float time)
-        {
-            yield return new WaitForSeconds(time);
-            Send(owner, method);
         }
 
         // ---------------------------------------------------------------- physics triggers

@@ -22,27 +22,21 @@ namespace UnityEngine
     public class GUIStyle
     {
         public string name = string.Empty;
-        public GUIStyleState normal = new GUIStyleState(), hover = new GUIStyleState(), active = new GUIStyleState();
-        public RectOffset padding = new RectOffset(), margin = new RectOffset(), border = new RectOffset();
+        public GUIStyleState normal = new GUIStyleState();
+        public RectOffset padding = new RectOffset();
         public float fixedWidth, fixedHeight;
         public Font font;
-        public int fontSize;
         public FontStyle fontStyle;
         public TextAnchor alignment;
-        public bool wordWrap;
 
         public GUIStyle() { }
         public GUIStyle(GUIStyle other)
         {
             name = other.name;
             normal = new GUIStyleState { background = other.normal.background, textColor = other.normal.textColor };
-            hover = new GUIStyleState { background = other.hover.background, textColor = other.hover.textColor };
-            active = new GUIStyleState { background = other.active.background, textColor = other.active.textColor };
             padding = new RectOffset(other.padding.left, other.padding.right, other.padding.top, other.padding.bottom);
-            margin = new RectOffset(other.margin.left, other.margin.right, other.margin.top, other.margin.bottom);
-            border = new RectOffset(other.border.left, other.border.right, other.border.top, other.border.bottom);
             fixedWidth = other.fixedWidth; fixedHeight = other.fixedHeight;
-            font = other.font; fontSize = other.fontSize; fontStyle = other.fontStyle; alignment = other.alignment; wordWrap = other.wordWrap;
+            font = other.font; fontStyle = other.fontStyle; alignment = other.alignment;
         }
         public static GUIStyle none { get { return new GUIStyle { name = "none" }; } }
     }
@@ -62,7 +56,6 @@ namespace UnityEngine
     {
         public string text = string.Empty;
         public Texture image;
-        public string tooltip = string.Empty;
         public GUIContent() { }
         public GUIContent(string text) { this.text = text; }
         public GUIContent(Texture image) { this.image = image; }
@@ -270,8 +263,6 @@ namespace UnityEngine
         public string text = string.Empty;
         public Material material = new Material();
         public Vector2 pixelOffset;
-        public Font font;
-        public int fontSize;
     }
 
     public class GUITexture : Behaviour
@@ -285,6 +276,5 @@ namespace UnityEngine
     {
         public string text = string.Empty;
         public Font font;
-        public Color color = Color.white;
     }
 }

@@ -29,8 +29,7 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public bool loop, mute;
-        public float volume = 1f;
+        public bool loop;
         public bool isPlaying { get; private set; }
         public float time;
 
@@ -77,7 +76,7 @@ namespace UnityEngine
     }
 
     /// <summary>States by name; Play stops the others of its layer, and a Once state ends after its length.</summary>
-    public class Animation : Behaviour, IEnumerable
+    public class Animation : Behaviour
     {
         Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         WrapMode mode;
@@ -118,7 +117,6 @@ namespace UnityEngine
         public bool isPlaying { get { return states.Values.Any(s => s.enabled); } }
         public void Stop() { foreach (AnimationState s in states.Values) { s.enabled = false; s.time = 0; } }
         public void Stop(string name) { if (states.ContainsKey(name)) { states[name].enabled = false; states[name].time = 0; } }
-        public IEnumerator GetEnumerator() { return states.Values.ToList().GetEnumerator(); }
 
         internal void Advance()
         {
