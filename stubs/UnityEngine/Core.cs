@@ -109,7 +109,6 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
         public static bool GetKeyDown(string name) { return keysDown.Any(k => KeyName(k) == name); }
-        public static bool GetKeyUp(string name) { return keysUp.Any(k => KeyName(k) == name); }
 
         /// <summary>The engine's name for a key: "escape", "space", "e", "1", "up", "mouse 0".</summary>
         static string KeyName(KeyCode key)

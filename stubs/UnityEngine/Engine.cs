@@ -18,7 +18,7 @@ namespace UnityEngine
 
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
-        static readonly List<KeyValuePair<Object, float>> destroyQueue = new List<KeyValuePair<Object, float>>();
+        static readonly List<Object> destroyQueue = new List<Object>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
         static HashSet<KeyValuePair<Collider, Collider>> touching = new HashSet<KeyValuePair<Collider, Collider>>();
@@ -103,12 +103,8 @@ namespace UnityEngine
 
         static void EndFrame()
         {
-            foreach (var entry in destroyQueue.ToList())
-                if (entry.Value <= Time.time)
-                {
-                    destroyQueue.Remove(entry);
-                    DestroyNow(entry.Key);
-                }
+            foreach (Object obj in destroyQueue.ToList()) DestroyNow(obj);
+            destroyQueue.Clear();
             objects.RemoveAll(g => g.destroyed);
             PlayerPrefs.Flush();
             if (pendingScene != null) LoadScene(pendingScene);
@@ -217,7 +213,7 @@ namespace UnityEngine
         }
 
         // ---------------------------------------------------------------- Instantiate and Destroy
-        internal static Object Instantiate(Object original, Vector3? position, Quaternion? rotation)
+        internal static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             GameObject source = original is Component ? ((Component)original).gameObject : (GameObject)original;
             var map = new Dictionary<object, object>();
@@ -241,8 +237,8 @@ namespace UnityEngine
             foreach (var pair in map.ToList())
                 if (pair.Key is MonoBehaviour) CopyFields((MonoBehaviour)pair.Key, (MonoBehaviour)pair.Value, map);
             GameObject root = (GameObject)map[source];
-            root.transform.localPosition = position.HasValue ? position.Value : source.transform.position;
-            if (rotation.HasValue) root.transform.rotation = rotation.Value;
+            root.transform.localPosition = position;
+            root.transform.rotation = rotation;
             if (!building && root.activeInHierarchy)
                 foreach (Transform t in Tree(root.transform).ToList()) if (t.gameObject.activeInHierarchy) Activate(t.gameObject);
             return (Object)map[original];
@@ -271,9 +267,9 @@ namespace UnityEngine
             return value;
         }
 
-        internal static void Destroy(Object obj, float delay)
+        internal static void Destroy(Object obj)
         {
-            if (obj) destroyQueue.Add(new KeyValuePair<Object, float>(obj, Time.time + delay));
+            if (obj) destroyQueue.Add(obj);
         }
 
         static void DestroyNow(Object obj)

@@ -193,21 +193,14 @@ namespace UnityEngine
         public static void Label(Rect r, string text, GUIStyle style) { Record("Label", r, text, null, style); }
         public static void Label(Rect r, Texture image) { Record("Label", r, null, image, skin.label); }
         public static void Label(Rect r, Texture image, GUIStyle style) { Record("Label", r, null, image, style); }
-        public static void Label(Rect r, GUIContent content) { Record("Label", r, content.text, content.image, skin.label); }
         public static void Label(Rect r, GUIContent content, GUIStyle style) { Record("Label", r, content.text, content.image, style); }
 
-        public static void Box(Rect r, string text) { Record("Box", r, text, null, skin.box); }
         public static void Box(Rect r, string text, GUIStyle style) { Record("Box", r, text, null, style); }
-        public static void Box(Rect r, Texture image) { Record("Box", r, null, image, skin.box); }
         public static void Box(Rect r, Texture image, GUIStyle style) { Record("Box", r, null, image, style); }
-        public static void Box(Rect r, GUIContent content) { Record("Box", r, content.text, content.image, skin.box); }
         public static void Box(Rect r, GUIContent content, GUIStyle style) { Record("Box", r, content.text, content.image, style); }
 
-        public static bool Button(Rect r, string text) { return Button(r, new GUIContent(text), skin.button); }
         public static bool Button(Rect r, string text, GUIStyle style) { return Button(r, new GUIContent(text), style); }
-        public static bool Button(Rect r, Texture image) { return Button(r, new GUIContent(image), skin.button); }
         public static bool Button(Rect r, Texture image, GUIStyle style) { return Button(r, new GUIContent(image), style); }
-        public static bool Button(Rect r, GUIContent content) { return Button(r, content, skin.button); }
         public static bool Button(Rect r, GUIContent content, GUIStyle style)
         {
             Record(enabled ? "Button" : "Button(disabled)", r, content.text, content.image, style);
@@ -216,7 +209,6 @@ namespace UnityEngine
 
         public static void DrawTexture(Rect r, Texture image) { Record("Texture", r, null, image, null); }
 
-        public static Rect Window(int id, Rect clientRect, WindowFunction func, string text) { return Window(id, clientRect, func, text, skin.window); }
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string text, GUIStyle style)
         {
             Record("Window", clientRect, text, null, style);

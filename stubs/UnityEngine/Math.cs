@@ -198,7 +198,6 @@ namespace UnityEngine
         public static float value { get { return (float)generator.NextDouble(); } }
         /// <summary>Inclusive of both ends for floats, exclusive of max for ints, as in the engine.</summary>
         public static float Range(float min, float max) { return min + (max - min) * (float)generator.NextDouble(); }
-        public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
         public static Vector3 insideUnitSphere
         {
             get

@@ -110,13 +110,10 @@ namespace UnityEngine
             state.time = 0;
             return true;
         }
-        public bool Play() { return states.Count > 0 && Play(states.Keys.First()); }
         public void CrossFade(string name) { Play(name); }
-        public void CrossFade(string name, float fadeLength) { Play(name); }
         public bool IsPlaying(string name) { return states.ContainsKey(name) && states[name].enabled; }
         public bool isPlaying { get { return states.Values.Any(s => s.enabled); } }
         public void Stop() { foreach (AnimationState s in states.Values) { s.enabled = false; s.time = 0; } }
-        public void Stop(string name) { if (states.ContainsKey(name)) { states[name].enabled = false; states[name].time = 0; } }
 
         internal void Advance()
         {
