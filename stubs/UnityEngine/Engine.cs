@@ -49,7 +49,12 @@ namespace UnityEngine
         /// <summary>Destroys the current scene's objects and builds the named one, now.</summary>
         public static void LoadScene(string name)
         {
-            if (!scenes.ContainsKey(name)) throw new ArgumentException("No scene is registered as " + name);
+            if (!scenes.ContainsKey(name))
+            {
+                pendingScene = null;
+                Debug.Write("Level '" + name + "' couldn't be loaded: no scene is registered under that name", string.Empty, LogType.Error);
+                return;
+            }
             foreach (GameObject go in objects.ToList()) if (go.transform.parent == null) DestroyNow(go);
             objects.Clear(); coroutines.Clear(); touching.Clear(); destroyQueue.Clear();
             pendingScene = null;
