@@ -86,7 +86,7 @@ namespace UnityEngine
             Input.BeginFrame();
             Sounds.Clear();
             foreach (Behaviour b in LiveBehaviours())
-                if (b.enabled && b.awoken && !b.started) { b.started = true; Send(b, "Start"); }
+                if (b.enabled && b.awoken && !b.started && Live(b)) { b.started = true; Send(b, "Start"); }
             Physics.Step();
             if (Input.GetMouseButtonDown(0) && Camera.main != null)
             {
