@@ -145,7 +145,9 @@ namespace UnityEngine
         internal static void Write(string text, string stack, LogType type)
         {
             Engine.Out.WriteLine(type == LogType.Log ? text : type == LogType.Exception ? text + Environment.NewLine + stack : type + ": " + text);
-            if (Application.logCallback != null) Application.logCallback(text, stack, type);
+            // As in the engine, a failing log handler is reported, not sent to itself again.
+            try { if (Application.logCallback != null) Application.logCallback(text, stack, type); }
+            catch (Exception e) { Engine.Out.WriteLine("Log handler: " + e.GetType().Name + ": " + e.Message); }
         }
     }
 
