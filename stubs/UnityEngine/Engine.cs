@@ -364,8 +364,7 @@ namespace UnityEngine
         // ---------------------------------------------------------------- physics triggers
         internal static void StepTriggers()
         {
-            var colliders = SceneObjects().Where(g => g.activeInHierarchy)
-                .SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled && !c.destroyed).ToList();
+            var colliders = Physics.ActiveColliders();
             var now = new HashSet<KeyValuePair<Collider, Collider>>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's physics, plainly: rigidbodies moved by gravity and forces,
 // box colliders that report overlaps as triggers, and rays cast from a camera's straight-on view.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
@@ -128,9 +129,9 @@ namespace UnityEngine
         /// </summary>
         internal static void Block(Rigidbody body, Collider own)
         {
-            foreach (Collider wall in Engine.SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Collider>()).ToList())
+            foreach (Collider wall in ActiveColliders())
             {
-                if (wall == own || wall.isTrigger || !wall.enabled || wall.attachedRigidbody != null || !own.Overlaps(wall)) continue;
+                if (wall == own || wall.isTrigger || wall.attachedRigidbody != null || !own.Overlaps(wall)) continue;
                 float up = wall.Max.y - own.Min.y, down = own.Max.y - wall.Min.y, right = wall.Max.x - own.Min.x, left = own.Max.x - wall.Min.x;
                 Vector3 push = Math.Min(up, down) <= Math.Min(right, left)
                     ? new Vector3(0, up < down ? up : -down, 0) : new Vector3(right < left ? right : -left, 0, 0);
@@ -140,13 +141,20 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The enabled colliders of the scene's active objects.</summary>
+        internal static List<Collider> ActiveColliders()
+        {
+            return Engine.SceneObjects().Where(g => g.activeInHierarchy)
+                .SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled && !c.destroyed).ToList();
+        }
+
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)
         {
             hitInfo = new RaycastHit();
             float best = distance;
-            foreach (Collider c in Engine.SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Collider>()))
+            foreach (Collider c in ActiveColliders())
             {
-                float? d = c.enabled ? c.Hit(ray) : null;
+                float? d = c.Hit(ray);
                 if (d.HasValue && d.Value <= best)
                 {
                     best = d.Value;
