@@ -58,6 +58,9 @@ public class GameController : MonoBehaviour {
 		Instance = this;
 		// A run starts at its base speed.
 		gameSpeed = baseGameSpeed;
+		// The time scale carries over a scene load, so one left at zero by the paused tutorial
+		// would stall the whole run.
+		Time.timeScale = 1;
 		// The cards have their own camera, so they stay off until a death opens the draw.
 		if(Cards != null){
 			Cards.SetActive(false);

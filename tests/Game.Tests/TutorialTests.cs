@@ -178,6 +178,10 @@ public class TutorialTests
         Assert.Equal(0, PlayerPrefs.GetInt("Tutorial"));
         Assert.Equal("Gameplay", Application.loadedLevelName);
         Driver.Run("release");
+        // The run moves, though the tutorial ended paused.
+        float time = Time.time;
+        Driver.Run("frames 5");
+        Assert.True(Time.time > time && GameController.Instance.metre > 0);
 
         Engine.LoadScene("Menu");
         Driver.Run("wait 1");
