@@ -60,16 +60,16 @@ void CreateObstacle()
 
                 }
 
-                else if (rand >= 0.26f && rand <= 0.5f)
+                else if (rand > 0.25f && rand <= 0.5f)
                 {
                     Instantiate(obstaclePrefab4, position, Quaternion.identity);
                 }
 
-                else if (rand >= 0.51f && rand <= 0.75f)
+                else if (rand > 0.5f && rand <= 0.75f)
                 {
                     Instantiate(obstaclePrefab5, position, Quaternion.identity);
                 }
-                else if (rand >= 0.76f && rand <= 1f)
+                else if (rand > 0.75f && rand <= 1f)
                 {
                     Instantiate(obstaclePrefab6, position, Quaternion.identity);
                 }
@@ -88,16 +88,16 @@ void CreateObstacle()
 
                 }
 
-                else if (rand >= 0.26f && rand <= 0.5f)
+                else if (rand > 0.25f && rand <= 0.5f)
                 {
                     Instantiate(obstaclePrefab2, position, Quaternion.identity);
                 }
 
-                else if (rand >= 0.51f && rand <= 0.75f)
+                else if (rand > 0.5f && rand <= 0.75f)
                 {
                     Instantiate(obstaclePrefab7, position, Quaternion.identity);
                 }
-                else if (rand >= 0.76f && rand <= 1f)
+                else if (rand > 0.75f && rand <= 1f)
                 {
                     Instantiate(obstaclePrefab8, position, Quaternion.identity);
                 }

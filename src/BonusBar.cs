@@ -38,10 +38,12 @@ public class BonusBar : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (GameController.Instance.BonusBarReset == true){
-			// Resets the bar and rebases distance to the current metre value.
+			// Resets the bar and rebases distance to the current metre value. The new baseline is
+			// not a step, so a is set as if this multiple had already counted.
 			score=(int)GameController.Instance.metre;
 			GameController.Instance.BonusBarReset=false;
 			ModDegeriYerel=0;
+			a=1;
 		}
 
 		scoreOrjinal = (int)GameController.Instance.metre;

@@ -15,7 +15,7 @@ public class BottomScript : MonoBehaviour
     {
         // Ten units per second per unit of gameSpeed: gameSpeed 2 gives 20 units per second to the
         // left.
-        transform.Translate(Vector3.left * Time.deltaTime * 10 * GameController.Instance.gameSpeed * Time.timeScale);
+        transform.Translate(Vector3.left * Time.deltaTime * 10 * GameController.Instance.gameSpeed);
 
 
     }

@@ -10,8 +10,7 @@ public class HumanYarat : MonoBehaviour {
    
 void Start () {
 	  
-	   // The first person comes after 0 to 20 units, and later ones every 1 to 20 units. Gaps in
-	   // the bands, such as 0.335, spawn nobody.
+	   // The first person comes after 0 to 20 units, and later ones every 1 to 20 units.
 	   b = UnityEngine.Random.Range(0f,20f);
        a= 0;
       
@@ -45,12 +44,12 @@ void Start () {
 
                 }
 
-                else if (rand >= 0.34f && rand <= 0.66f)
+                else if (rand > 0.33f && rand <= 0.66f)
                 {
                     Instantiate(obstaclePrefab2, position, Quaternion.identity);
                 }
 
-                else if (rand >= 0.67f && rand <= 1f)
+                else if (rand > 0.66f && rand <= 1f)
                 {
                     Instantiate(obstaclePrefab3, position, Quaternion.identity);
                 }

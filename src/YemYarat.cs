@@ -51,21 +51,20 @@ public class YemYarat : MonoBehaviour {
 		Instantiate (FoodPrefab0, position, Quaternion.identity);
 		}
 		
-		 // Each prefab covers about a fifth of the roll; a roll between two ranges, such as 0.205,
-		 // spawns nothing.
-		 if(randomchange>=0.21f && randomchange<=0.4f)
+		 // Each prefab covers a fifth of the roll.
+		 if(randomchange>0.2f && randomchange<=0.4f)
 		{
 		Instantiate (FoodPrefab1, position, Quaternion.identity);
 		}
-		else if( randomchange>=0.41f && randomchange<=0.6f)
+		else if( randomchange>0.4f && randomchange<=0.6f)
 		{	
 		Instantiate (FoodPrefab2, position, Quaternion.identity);
 		}
-		else if( randomchange>=0.61f && randomchange<=0.8f)
+		else if( randomchange>0.6f && randomchange<=0.8f)
 		{
 		Instantiate (FoodPrefab3, position, Quaternion.identity);
 		}
-		else if( randomchange>=0.81f && randomchange<=1f)
+		else if( randomchange>0.8f && randomchange<=1f)
 		{
 		Instantiate (FoodPrefab4, position, Quaternion.identity);
 		}
