@@ -1,16 +1,12 @@
 // The menu-side scenes: Menu (with the store on its camera), Info, HowToPlay and Missions.
-using System.IO;
 using UnityEngine;
 
 public static partial class Scenes
 {
-    /// <summary>DebugLog writes here; it is only added where that folder exists, as on the phone.</summary>
-    public const string DebugLogFolder = "/sdcard/WalkingText";
-
     static void Menu()
     {
         // First, so that its log callback is in place before the menu's Awake signs in.
-        if (Directory.Exists(DebugLogFolder)) new GameObject("DebugLog").AddComponent<DebugLog>();
+        new GameObject("DebugLog").AddComponent<DebugLog>();
         GameObject cam = MenuCamera("MenuMusic");
         // MainMenuScript.Start turns the free-coins object on; the store's scripts leave it off.
         var adColony = new GameObject("AdColony");

@@ -25,6 +25,12 @@ public class DebugLog : MonoBehaviour {
 		output = logString;
 		allLogs +="****"+output+Environment.NewLine;
 		stack = stackTrace;
-		File.WriteAllText("/sdcard/WalkingText/Game Documentation.txt",allLogs);
+		// Where the folder is missing or can't be written, the log stays in allLogs only: an
+		// exception here would be thrown back into the logging of every message.
+		try {
+			File.WriteAllText("/sdcard/WalkingText/Game Documentation.txt",allLogs);
+		} catch (IOException) {
+		} catch (UnauthorizedAccessException) {
+		}
 	}
 }

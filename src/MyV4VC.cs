@@ -139,6 +139,8 @@ public class MyV4VC : MonoBehaviour
         {
             Debug.LogWarning("V4VC FAILED!");
             window=false;
+            guiplaybutton=true;
+            GameObject.Find ("Main Camera").GetComponent<MainMenuScript>().playButtonActive = true;
         }
     }
 

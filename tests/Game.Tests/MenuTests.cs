@@ -207,6 +207,11 @@ public class MenuTests
         Tap("Ok");
         Assert.True(Shows("Play"));
         Assert.Equal(4000, Coins);
+        // A video that the plug-in reports as failed closes the dialog and gives Play back.
+        Tap("FreeCoinButton");
+        AdColony.OnV4VCResult(false, "YOUR_ADCOLONY_ZONE_ID", 0);
+        Driver.Run("frames 1");
+        Assert.True(Shows("Play"));
 
         AdColony.MakeVideoAvailable("YOUR_ADCOLONY_ZONE_ID", 250);
         Tap("FreeCoinButton");
@@ -255,10 +260,12 @@ public class MenuTests
         Tap("HowTo");
         Assert.Equal("Tutorial", Application.loadedLevelName);
 
-        // DebugLog writes where its folder exists, as on the phone.
-        string made = new[] { Path.GetDirectoryName(Scenes.DebugLogFolder), Scenes.DebugLogFolder }.FirstOrDefault(d => !Directory.Exists(d));
-        Directory.CreateDirectory(Scenes.DebugLogFolder);
-        string file = Path.Combine(Scenes.DebugLogFolder, "Game Documentation.txt");
+        // DebugLog writes where its folder exists, as on the phone; without it, logging goes on.
+        Assert.DoesNotContain("Log handler", output.ToString());
+        const string folder = "/sdcard/WalkingText";
+        string made = new[] { Path.GetDirectoryName(folder), folder }.FirstOrDefault(d => !Directory.Exists(d));
+        Directory.CreateDirectory(folder);
+        string file = Path.Combine(folder, "Game Documentation.txt");
         try
         {
             Driver.Start("Menu");
