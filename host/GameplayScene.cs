@@ -165,7 +165,6 @@ public static partial class Scenes
         go.AddComponent<StreetLambYarat>().obstaclePrefab = Engine.Prefab(lamp);
 
         var box = Thing("SurpriseBox", 4, 4);
-        box.AddComponent<AudioSource>();
         box.AddComponent<SurpriseBoxScript>().obstaclePrefab = box;
         go.AddComponent<SurpriseBoxYarat>().obstaclePrefab = Engine.Prefab(box);
 

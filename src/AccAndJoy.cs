@@ -23,6 +23,7 @@ public class AccAndJoy : MonoBehaviour {
 	float denemy;
 	public Vector2 lenght_vector;
 	bool ClickControl;
+	int joystickFinger=-1;
 	
 
 	public GUIStyle JoystickCircle;
@@ -100,8 +101,9 @@ public class AccAndJoy : MonoBehaviour {
 		if (PlayerPrefs.GetString ("Control_TYPE")=="JOY_R") {
 			for (int i=0; i<Input.touchCount; i++) {
 				Vector2 pp = Input.GetTouch (i).position;
-				// Only touches on the right two-thirds of the screen drive the joystick.
-				if (pp.x > Screen.width / 3) {
+				// Only touches on the right two-thirds of the screen drive the joystick, but the
+				// joystick's own finger still ends it when it lifts in the left third.
+				if (pp.x > Screen.width / 3 || (Input.GetTouch (i).fingerId == joystickFinger && Input.GetTouch (i).phase == TouchPhase.Ended)) {
 					// The touch at index 1 never moves pos, but its Began and Ended phases still
 					// change the joystick state.
 					if (i!=1){
@@ -111,6 +113,7 @@ public class AccAndJoy : MonoBehaviour {
 					if (Input.GetTouch (i).phase == TouchPhase.Began) {
 						ClickControl = true;
 						dokundu = true;
+						joystickFinger = Input.GetTouch (i).fingerId;
 						GameController.Instance.KusYukari = false;
 						GameController.Instance.KusAsagi = false;
 						
@@ -131,6 +134,7 @@ public class AccAndJoy : MonoBehaviour {
 						
 						dokundu = false;
 						ilk = true;
+						joystickFinger = -1;
 						GameController.Instance.KusYukari=false;
 						GameController.Instance.KusAsagi=false;
 

@@ -33,8 +33,7 @@ public class AgacSaldirma : MonoBehaviour
 	
 	}
 
-	// Both clips are started in the same frame, so the retreat clip replaces the attack clip at
-	// once.
+	// The retreat clip is queued, so it follows once the attack clip has played.
 	GeriCekilme();
 	Agac_carpti=true;
 	
@@ -65,6 +64,6 @@ void OnTriggerExit(Collider other)
 		public void GeriCekilme()
 	{
 		animation.wrapMode=WrapMode.Default;
-		animation.Play(AgacGeriCekilme.name);//cekilme animasyonu
+		animation.PlayQueued(AgacGeriCekilme.name);//cekilme animasyonu
 	}
 }

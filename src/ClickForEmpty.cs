@@ -81,16 +81,17 @@ public class ClickForEmpty : MonoBehaviour
 
 
     /// <summary>
-    /// The mouse path checks the remaining picks instead of SuAnKartaTiklandi.
+    /// The mouse path checks the remaining picks as well as SuAnKartaTiklandi.
     /// </summary>
     void OnMouseDown()
     {
-        if (Input.GetMouseButton(0) && GameController.Instance.Kart_Cekme_Hakki > 0)
+        if (Input.GetMouseButton(0) && GameController.Instance.Kart_Cekme_Hakki > 0 && GameController.Instance.SuAnKartaTiklandi == false)
         {
 
             cevir = true;
 
             GameController.Instance.Kart_Cekme_Hakki = GameController.Instance.Kart_Cekme_Hakki - 1;
+            GameController.Instance.SuAnKartaTiklandi = true;
 
         }
 

@@ -76,12 +76,13 @@ public class ClickForMoreCoin : MonoBehaviour {
 
     void OnMouseDown()
     {
-        if (Input.GetMouseButton(0) && GameController.Instance.Kart_Cekme_Hakki>0 )
+        if (Input.GetMouseButton(0) && GameController.Instance.Kart_Cekme_Hakki>0 && GameController.Instance.SuAnKartaTiklandi == false)
         {
 			
             cevir=true;
 		
             GameController.Instance.Kart_Cekme_Hakki=GameController.Instance.Kart_Cekme_Hakki-1;
+            GameController.Instance.SuAnKartaTiklandi = true;
             
         }
 	

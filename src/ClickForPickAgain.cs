@@ -23,7 +23,8 @@ public class ClickForPickAgain : MonoBehaviour {
 		
 		if (cevir==true)
 		{
-			// Frame counter for the flip; it is never reset.
+			// Frame counter for the flip; it starts again once the result is out, so the card can
+			// flip again.
 			i++;
 			
 			if (stopcevirme!=true )
@@ -44,6 +45,8 @@ public class ClickForPickAgain : MonoBehaviour {
 				// The fade starts on the same frame the result is published.
 				GameController.Instance.FadeOut("ONE MORE TIME",0.01f);
 				cevir=false;
+				i=0;
+				stopcevirme=false;
 			}
 			if(i>80){
 				stopcevirme=true;
@@ -79,7 +82,7 @@ public class ClickForPickAgain : MonoBehaviour {
 	
 	void OnMouseDown()
 	{
-		if (Input.GetMouseButton(0) && GameController.Instance.Kart_Cekme_Hakki>0 )
+		if (Input.GetMouseButton(0) && GameController.Instance.Kart_Cekme_Hakki>0 && GameController.Instance.SuAnKartaTiklandi == false)
 		{
 			
 			cevir=true;

@@ -21,7 +21,7 @@ public class ClickForResume : MonoBehaviour {
 		
 		if (cevir==true)
 		{
-			// Counts frames since the touch; it is never reset.
+			// Counts frames since the touch; it starts again once the result is out.
 			i++;
 			
 			if (stopcevirme!=true )
@@ -41,6 +41,8 @@ public class ClickForResume : MonoBehaviour {
 				GameController.Instance.Which_Card="RESUME";
 				GameController.Instance.FadeOut("KEEP GOING",0.01f);
 				cevir=false;
+				i=0;
+				stopcevirme=false;
 			}
 			if(i>80){
 				stopcevirme=true;
@@ -75,12 +77,13 @@ public class ClickForResume : MonoBehaviour {
 	
 	void OnMouseDown()
 	{
-		if (Input.GetMouseButton(0) && GameController.Instance.Kart_Cekme_Hakki>0 )
+		if (Input.GetMouseButton(0) && GameController.Instance.Kart_Cekme_Hakki>0 && GameController.Instance.SuAnKartaTiklandi == false)
 		{
 			
 			cevir=true;
 			
 			GameController.Instance.CAN_ARTTIR=true;
+			GameController.Instance.SuAnKartaTiklandi = true;
 			
 		}
 		

@@ -25,8 +25,7 @@ public class CoinScript : MonoBehaviour {
 	void Update () {
 
 
-		// Each frame the count is resynced to the global total, so the +1 below always builds on
-		// the shared value.
+		// Each frame the count is resynced to the global total.
 		Coin_Count = GameController.Instance.Total_Coin_For_The_Game;
 
     }
@@ -39,9 +38,10 @@ public class CoinScript : MonoBehaviour {
         if(other.name == "Bird")
         {
             // Destroy takes effect at the end of the frame, so the count and total are still
-            // updated below.
+            // updated below. The +1 builds on the shared total, which another coin taken in the
+            // same step may already have raised.
             Destroy(gameObject);
-            Coin_Count += 1;
+            Coin_Count = GameController.Instance.Total_Coin_For_The_Game + 1;
 
 			GameController.Instance.Total_Coin_For_The_Game = Coin_Count;
 

@@ -27,9 +27,8 @@ public class GiveUpButton : MonoBehaviour {
                 if (Physics.Raycast(ray, out hit, 1000))
                 {
 
-                    // This touch path does not check the remaining picks, so the count can drop
-                    // below zero.
-                    if (hit.collider.name == "KartVazgecmeButonu")
+                    // Like the mouse path, this needs a pick left.
+                    if (hit.collider.name == "KartVazgecmeButonu" && GameController.Instance.Kart_Cekme_Hakki > 0)
                     {
 
                         GameController.Instance.Kart_Cekme_Hakki = GameController.Instance.Kart_Cekme_Hakki - 1;

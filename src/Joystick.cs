@@ -90,7 +90,8 @@ public class Joystick : MonoBehaviour
 	{
 	  if(GameController.Instance.OnGameState){	
 		Event e = Event.current;	
-		if(e.isMouse)
+		// The release is left to Update, so the lift does not set the touch and anchor again.
+		if(e.isMouse && e.type != EventType.MouseUp)
 		{
 			ClickControl = true;
 			if(ClickControl)

@@ -305,15 +305,13 @@ public class PooBarScript : MonoBehaviour
 								}
 							}
 
-							if (ishal)
+							// ishal_control_with_yem stays set while a countdown runs, so a
+							// press in the rapid state starts one only when none is running.
+							if (ishal && !GameController.Instance.ishal_control_with_yem)
 							{
 								GameController.Instance.ishal_control_with_yem = true;
 								if (arttir >= 10)
 								{
-									// Each press in the rapid state starts a fresh coroutine
-									// without stopping earlier ones, so repeated presses run
-									// several countdowns that write arttir at the same time; the
-									// first to finish clears ishal.
 									StartCoroutine(WaitForIshal10());
 								}
 
@@ -544,7 +542,7 @@ public class PooBarScript : MonoBehaviour
 							}
 						}
 
-						if (ishal)
+						if (ishal && !GameController.Instance.ishal_control_with_yem)
 						{
 							GameController.Instance.ishal_control_with_yem = true;
 							if (arttir >= 10)
@@ -714,7 +712,7 @@ public class PooBarScript : MonoBehaviour
 				}
 
 			}
-			if (Input.GetKeyDown("space") && ishal)
+			if (Input.GetKeyDown("space") && ishal && !GameController.Instance.ishal_control_with_yem)
 			{
 				GameController.Instance.ishal_control_with_yem = true;
 				if (arttir >= 10)

@@ -77,7 +77,8 @@ public class SurpriseBoxScript : MonoBehaviour {
 		
 		if(PlayerPrefs.GetString("SOUND_CHECK")=="ACIK")
 		{
-			audio.PlayOneShot(suprizkutu);
+			// Played from its own object, as the box and its audio source are gone at the frame's end.
+			AudioSource.PlayClipAtPoint(suprizkutu, transform.position);
 		}
 		
 		

@@ -36,6 +36,8 @@ namespace UnityEngine
         public Vector2 position { get; internal set; }
         public Vector2 deltaPosition { get; internal set; }
         public TouchPhase phase { get; internal set; }
+        /// <summary>Always 0: host/ has one finger.</summary>
+        public int fingerId { get; internal set; }
     }
 
     public enum KeyCode

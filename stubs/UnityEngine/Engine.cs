@@ -88,12 +88,14 @@ namespace UnityEngine
             foreach (Behaviour b in LiveBehaviours())
                 if (b.enabled && b.awoken && !b.started && Live(b)) { b.started = true; Send(b, "Start"); }
             Physics.Step();
-            if (Input.GetMouseButtonDown(0) && Camera.main != null)
-            {
-                RaycastHit hit;
-                if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, float.MaxValue))
-                    foreach (Component c in hit.collider.gameObject.components.ToList()) Send(c, "OnMouseDown");
-            }
+            // As in the engine, the press reaches what any camera shows under it.
+            if (Input.GetMouseButtonDown(0))
+                foreach (Camera camera in LiveBehaviours().OfType<Camera>().Where(c => c.enabled).ToList())
+                {
+                    RaycastHit hit;
+                    if (Physics.Raycast(camera.ScreenPointToRay(Input.mousePosition), out hit, float.MaxValue))
+                        foreach (Component c in hit.collider.gameObject.components.ToList()) Send(c, "OnMouseDown");
+                }
             foreach (Behaviour b in LiveBehaviours()) if (b.enabled && b.started && Live(b)) Send(b, "Update");
             StepCoroutines();
             foreach (GameObject go in SceneObjects().ToList())

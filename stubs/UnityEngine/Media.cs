@@ -32,6 +32,7 @@ namespace UnityEngine
         public bool loop;
         public bool isPlaying { get; private set; }
         public float time;
+        bool oneShot;
 
         public void Play()
         {
@@ -43,6 +44,17 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip clip) { PlayOneShot(clip, 1f); }
         public void PlayOneShot(AudioClip clip, float volumeScale) { Engine.Sounds.Add("one-shot " + (clip != null ? clip.name : "nothing") + " on " + name); }
 
+        /// <summary>As in the engine: a new "One shot audio" object plays the clip there and is removed when it ends.</summary>
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
+        {
+            var go = new GameObject("One shot audio");
+            go.transform.position = position;
+            AudioSource source = go.AddComponent<AudioSource>();
+            source.clip = clip;
+            source.oneShot = true;
+            source.Play();
+        }
+
         /// <summary>Audio runs on real time; a clip that is not looped stops at its end.</summary>
         internal void Advance()
         {
@@ -51,7 +63,7 @@ namespace UnityEngine
             if (clip != null && time >= clip.length)
             {
                 if (loop) time -= clip.length;
-                else Stop();
+                else { Stop(); if (oneShot) Engine.Destroy(gameObject); }
             }
         }
     }
@@ -80,6 +92,7 @@ namespace UnityEngine
     {
         Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         WrapMode mode;
+        string queued;
 
         public WrapMode wrapMode
         {
@@ -111,6 +124,8 @@ namespace UnityEngine
             return true;
         }
         public void CrossFade(string name) { Play(name); }
+        /// <summary>Plays the state once nothing else is playing.</summary>
+        public AnimationState PlayQueued(string name) { queued = name; return this[name]; }
         public bool IsPlaying(string name) { return states.ContainsKey(name) && states[name].enabled; }
         public bool isPlaying { get { return states.Values.Any(s => s.enabled); } }
         public void Stop() { foreach (AnimationState s in states.Values) { s.enabled = false; s.time = 0; } }
@@ -123,6 +138,7 @@ namespace UnityEngine
                 WrapMode w = s.wrapMode == WrapMode.Default ? mode : s.wrapMode;
                 if ((w == WrapMode.Default || w == WrapMode.Once) && s.time >= s.length) { s.enabled = false; s.time = 0; }
             }
+            if (queued != null && !isPlaying) { Play(queued); queued = null; }
         }
 
         internal override Component CloneFor(GameObject owner)

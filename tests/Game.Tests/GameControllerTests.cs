@@ -42,8 +42,9 @@ public class GameControllerTests
         Assert.Equal(200, Run.Energy.toplam, 0);
         Assert.Equal(metre, Run.C.metre);
         // Another card can't be taken now.
-        Run.TapCard("BosKart");
-        Driver.Run("frames 150");
+        foreach (string card in new[] { "BosKart", "LessCoinKart", "MoreCoinKart" }) Run.TapCard(card);
+        Assert.Equal(1, Run.C.Kart_Cekme_Hakki);
+        Driver.Run("frames 146");
         Assert.False(Run.C.playerDead);
         Assert.Null(GameObject.Find("Kartlar"));
         Assert.True(Run.Shown("KEEP GOING"));

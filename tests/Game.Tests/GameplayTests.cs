@@ -112,6 +112,10 @@ public class GameplayTests
         Driver.Run("release");
         Assert.False(Run.C.KusYukari || Run.C.KusAsagi);
         Assert.False(Run.Drawn("forjoysticCircle"));
+        // A finger that drags into the poo side and lifts there lets go of the joystick too.
+        Driver.Run("touch 1100 400", "touch 1100 300", "touch 200 300", "release");
+        Assert.False(Run.C.KusYukari || Run.C.KusAsagi);
+        Assert.False(Run.Drawn("forjoysticCircle"));
 
         // Tilt: the difference from the saved calibration picks the direction and the force.
         Run.Gameplay("JOY_L");
@@ -169,9 +173,13 @@ public class GameplayTests
         Assert.True(Run.Until(() => { bool hit = Run.Energy.toplam < energy - 25; energy = Run.Energy.toplam; return hit; }, 300));
         Assert.Contains("play agac on S_agac(Clone)", Engine.Sounds);
         Assert.True(Run.Bird.rigidbody.velocity.y < -1);
+        // The tree strikes (then draws back, below).
+        Animation tree = GameObject.Find("S_agac(Clone)").animation;
+        Assert.True(tree.IsPlaying("AgacSaldiri"));
         // Then a food at its height: eaten, it gives 20 back.
         Assert.True(Run.Until(() => { bool up = Run.Energy.toplam > energy; energy = Run.Energy.toplam; return up; }, 400));
         Assert.Contains("one-shot YemSesi on Bird", Engine.Sounds);
+        Assert.True(Run.Until(() => tree.IsPlaying("AgacGeriCekilme"), 90));
         Run.Energy.toplam = 0.3f;
         Assert.True(Run.Until(() => Run.Drawn("Sol_0") && Run.Drawn("Sag_0"), 10));
         Assert.True(Run.Until(() => Run.C.playerDead, 10));
@@ -221,6 +229,14 @@ public class GameplayTests
         int dropped = Count("Bok(Clone)") - before;
         Assert.InRange(dropped, 1, 7);
         Assert.Equal(11 - 1 - dropped, PooBarScript.arttir);
+
+        // Rapid again: a second tap while the bar counts down starts no other count, so once the
+        // state is over the bar stays empty.
+        PooBarScript.ishal = true;
+        PooBarScript.arttir = 10;
+        Driver.Run("tap 200 500", "frames 10", "tap 200 500");
+        Assert.True(Run.Until(() => !PooBarScript.ishal, 60));
+        Assert.False(Run.Until(() => PooBarScript.arttir != 0, 20));
     }
 
     static int Count(string name) { return Engine.SceneObjects().Count(g => g.activeInHierarchy && g.name == name); }
@@ -293,6 +309,12 @@ public class GameplayTests
         Assert.True(Run.Until(() => (coin = Run.Ahead("CoinPrefab")) != null, 900));
         Assert.True(Run.FlyTo(coin.position.y, () => Engine.Sounds.Contains("one-shot CoinSound on Bird"), 300));
         Assert.True(Run.C.Total_Coin_For_The_Game > 350);
+        // Two coins met in the same step both count.
+        var two = Engine.SceneObjects().Where(g => g.activeInHierarchy && g.name == "CoinPrefab").Take(2).ToList();
+        int taken = Run.C.Total_Coin_For_The_Game;
+        foreach (GameObject pair in two) pair.transform.position = Run.Bird.transform.position;
+        Driver.Run("frames 1");
+        Assert.Equal(taken + 2, Run.C.Total_Coin_For_The_Game);
 
         // The magnet pulls the low coins that pass near the bird, off its line.
         PlayerPrefs.SetInt("PU_equiped", 4);
@@ -315,10 +337,12 @@ public class GameplayTests
         GameObject box = null;
         // A box is due each frame until the spawner's coin toss brings one.
         Assert.True(Run.Until(() => { spawner.timeToTriggerobstacle = 0; return (box = Run.Find("SurpriseBox")) != null; }, 60));
-        // Flown into, it is gone with its sound; this roll (seed 7) gives 100 coins and says so.
-        Assert.True(Run.FlyTo(box.transform.position.y, () => Engine.Sounds.Contains("one-shot suprizkutu on SurpriseBox(Clone)"), 400));
+        // Flown into, it is gone, and its sound plays on where it was; this roll (seed 7) gives
+        // 100 coins and says so.
+        Assert.True(Run.FlyTo(box.transform.position.y, () => Engine.Sounds.Contains("play suprizkutu on One shot audio"), 400));
         Driver.Run("frames 1");
         Assert.False(box);
+        Assert.True(GameObject.Find("One shot audio").audio.isPlaying);
         Assert.Equal(100, Run.C.Total_Coin_For_The_Game);
         Assert.True(Run.Shown("+100 coin"));
     }
@@ -382,6 +406,9 @@ public class GameplayTests
         Driver.Run("tap 200 500");
         Assert.Equal(0, Engine.SceneObjects().Count(g => g.name == "Bok(Clone)"));
         Run.TapCard("BosKart");
+        // With the pick spent, the give-up button does nothing.
+        Run.TapCard("KartVazgecmeButonu");
+        Assert.Equal("Gameplay", Application.loadedLevelName);
         // The dead bird still glides into what comes (coins too) until the run ends.
         Assert.True(Run.Until(() => { if (Run.C) coins = Run.C.Total_Coin_For_The_Game; return Application.loadedLevelName == "Menu"; }, 200));
         Assert.Equal(4000 + coins, PlayerPrefs.GetInt("Player Total Coin"));

@@ -135,6 +135,8 @@ public class TutorialTests
         Assert.Equal(5, Next("Eat foods for stay alive !"), 0);
         Assert.True(Run.Energy.toplam > 199);
         Eat();
+        // Let go, the joystick is no longer shown.
+        Assert.DoesNotContain(GUI.Drawn, d => d.Style == "JoystickCircle");
         Assert.Equal(20, Next("poobar"), 0);
         // The poo bar on, people come; the poo step is tapped right of the poo zone (the left third).
         Assert.True(Run.Drawn("normal3"));
@@ -205,7 +207,9 @@ public class TutorialTests
         Assert.Equal(time, Time.time);
         Tap(GUI.Drawn.Last(d => d.Text == "No"));
         Assert.False(Run.Shown("Skip tutorial ?"));
-        // Without food, 200 energy lasts 16.7 s of the step's 20: the step comes again, energy full.
+        // Without food (flown above it), 200 energy lasts 16.7 s of the step's 20: the step comes
+        // again, energy full.
+        Fly(() => 45, () => Run.Bird.transform.position.y > 44);
         Assert.Equal(16.7f, Wait("Eat foods for stay alive !"), 1);
         Assert.True(Run.Energy.toplam > 199);
         // Yes goes straight to the end.
