@@ -99,7 +99,6 @@ public class BonusBar : MonoBehaviour {
 		float btnH = Screen.height;
 
 	
-		BonusBar.guiDepth=1;
 		if (GameController.Instance.OnGameState == true){
 			// Values of 0 or below show n0, which covers the initial -1. Values above 13 show n13.
 			if (ModDegeriYerel <=0)

@@ -175,7 +175,6 @@ public class Can : MonoBehaviour
 		GUI.depth = guiDepth;
 		// Resets the shared depth for the next draw. The value already applied above is unchanged.
 		guiDepth = 2;
-		guiDepth = 2;
 		// Reads the controller's OnGameState, not the field of the same name set in Update.
 		if(GameController.Instance.OnGameState){
 		// At exactly 0 this block and the next both draw, so Sag_1 ends up on top of Sag_0.

@@ -24,7 +24,6 @@ public class GameOverGuiClick : MonoBehaviour {
 			
 			GUI.depth = guiDepth;
 			guiDepth = 5;
-			guiDepth = 5;
 			
 			GUIStyle style = new GUIStyle();
 			

@@ -22,7 +22,6 @@ public class MainMenuBackGround : MonoBehaviour {
 		// menu GUI.
 		GUI.depth = guiDepth;
 		guiDepth=3;
-		guiDepth=3;
 		
 			
 		GUIStyle style  = new GUIStyle(GUI.skin.box);

@@ -131,7 +131,7 @@ public class MainMenuScript : MonoBehaviour {
         // is 60 by 60.
         slidertop.fixedHeight = (en * 3f / 4f) / 10f;
         slidertop.fixedWidth = (en * 3f / 4f) / 10f;
-       AdColonyObject.SetActive(true); ;
+       AdColonyObject.SetActive(true);
 
 	}
     void UpdateSettings()
@@ -195,7 +195,7 @@ public class MainMenuScript : MonoBehaviour {
         while (angleto > angle)
         {
             angle += 2;
-            yield return new WaitForSeconds(0.01f);;
+            yield return new WaitForSeconds(0.01f);
         }
     }
     public IEnumerator RotateAngleLeft(int angleto)
@@ -203,7 +203,7 @@ public class MainMenuScript : MonoBehaviour {
         while (angle > 0)
         {
             angle -= 2;
-            yield return new WaitForSeconds(0.01f); ;
+            yield return new WaitForSeconds(0.01f);
         }
     }
 
@@ -233,7 +233,6 @@ public class MainMenuScript : MonoBehaviour {
 
         // The static depth is read before it is set, so the first OnGUI after load draws at depth
         // 0 and every later one at depth 1.
-        guiDepth = 1;
         guiDepth = 1;
         if (Application.isEditor)
         {

@@ -94,7 +94,6 @@ public class MainMenuTouchForSlideGui : MonoBehaviour {
         // Only the first OnGUI call in the app uses depth 0; every later frame draws at depth 2.
         guiDepth = 2;
 
-        guiDepth = 2;
         GUIStyle lolStyle = new GUIStyle();
         // An invisible full-screen button catches any tap; each tap starts another retract
         // coroutine, so the earliest pending one closes the panels three seconds after the first

@@ -833,7 +833,6 @@ public class PooBarScript : MonoBehaviour
 		// guiDepth is static, so every instance shares one depth; it is reset to 1 on each call.
 		GUI.depth = guiDepth;
 		guiDepth = 1;
-		guiDepth = 1;
 
 		if (GameController.Instance.OnGameState)
 		{
@@ -1097,7 +1096,7 @@ public class PooBarScript : MonoBehaviour
 		yield return new WaitForSeconds(0.05F);
 		arttir = 0;
 		ishal = false;
-		GameController.Instance.ishal_control_with_yem = false; ;
+		GameController.Instance.ishal_control_with_yem = false;
 	}
 
 	IEnumerator WaitForIshal7()

@@ -1581,7 +1581,7 @@ public class UpgradeScene : MonoBehaviour
                 {
                     // Help labels share the row's y and add boy/20, so the bubble sits just under
                     // the row's question mark.
-                    string stateInfo = "It increases Bonus Bar`s giving free coin ratio "; ;
+                    string stateInfo = "It increases Bonus Bar`s giving free coin ratio ";
                     GUI.Label(new Rect((en / 12) + (en / 80), alt + (boy / 20), (en / 2), boy / 4), new GUIContent(string.Empty + stateInfo), PressedQuestion);
                 }
                 else
@@ -1591,7 +1591,7 @@ public class UpgradeScene : MonoBehaviour
 
                 if (CanQuestion == true)
                 {
-                    string stateInfo = "It decreases the ratio of Healt Spending "; ;
+                    string stateInfo = "It decreases the ratio of Healt Spending ";
                     GUI.Label(new Rect((en / 12) + (en / 80), alt + (boy / 4) + (boy / 20), (en / 2), boy / 4), new GUIContent(string.Empty + stateInfo), PressedQuestion);
                 }
                 else
