@@ -19,8 +19,8 @@ public class AccAndJoy : MonoBehaviour {
 	bool ilk=true;
 	float sol;
 	float top;
-	float denemx;
-	float denemy;
+	float anchorx;
+	float anchory;
 	public Vector2 lenght_vector;
 	bool ClickControl;
 	int joystickFinger=-1;
@@ -118,11 +118,11 @@ public class AccAndJoy : MonoBehaviour {
 						GameController.Instance.KusAsagi = false;
 						
 						// The joystick centre is fixed at the first Began position and kept until
-						// Ended sets ilk again. denemy is flipped to GUI coordinates, with y
+						// Ended sets ilk again. anchory is flipped to GUI coordinates, with y
 						// growing downward.
 						if (ilk == true) {
-							denemx = pos.x;
-							denemy = Screen.height - pos.y;
+							anchorx = pos.x;
+							anchory = Screen.height - pos.y;
 							ilk = false;
 							
 						}
@@ -147,7 +147,7 @@ public class AccAndJoy : MonoBehaviour {
 					// The screen-half and circle terms cancel, leaving the finger's vertical
 					// offset below the anchor in GUI pixels. For example, anchor 500 and finger
 					// 570 give rot 70, which is a tilt of -2 degrees.
-					rot=Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2-(denemy+Screen.height/2-forjoysticCircle.height/2);
+					rot=Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2-(anchory+Screen.height/2-forjoysticCircle.height/2);
 					bird.transform.rotation=Quaternion.Euler(0,0,-rot/35*Time.timeScale);
 					// Remembered so Update can ease the bird back once no touch rewrites the
 					// angle.
@@ -397,37 +397,37 @@ public class AccAndJoy : MonoBehaviour {
 					// This is the same offset as rot in Update. Positive means the finger is below
 					// the anchor, which gives a downward push. Bands are fractions of the circle
 					// radius: with radius 180, 0.8 is 144, so an offset of 150 gives force 7.
-					if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) > (JoystickCircle.fixedHeight/2)*8/10){
+					if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) > (JoystickCircle.fixedHeight/2)*8/10){
 						GameController.Instance.KusYukari=false;
 						GameController.Instance.KusAsagi=true;
 						
 						GameController.Instance.KusForce=7;
 						
-					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) > (JoystickCircle.fixedHeight/2)*6/10){
+					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) > (JoystickCircle.fixedHeight/2)*6/10){
 						GameController.Instance.KusYukari=false;
 						GameController.Instance.KusAsagi=true;
 						
 						GameController.Instance.KusForce=6;
 						
-					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) > (JoystickCircle.fixedHeight/2)*4/10){
+					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) > (JoystickCircle.fixedHeight/2)*4/10){
 						GameController.Instance.KusYukari=false;
 						GameController.Instance.KusAsagi=true;
 						
 						GameController.Instance.KusForce=5;
 						
-					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) > (JoystickCircle.fixedHeight/2)*2/10){
+					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) > (JoystickCircle.fixedHeight/2)*2/10){
 						GameController.Instance.KusYukari=false;
 						GameController.Instance.KusAsagi=true;
 						
 						GameController.Instance.KusForce=4;
 						
-					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) > (JoystickCircle.fixedHeight/2)*1/10){
+					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) > (JoystickCircle.fixedHeight/2)*1/10){
 						GameController.Instance.KusYukari=false;
 						GameController.Instance.KusAsagi=true;
 						
 						GameController.Instance.KusForce=3;
 						
-					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) > 0){
+					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) > 0){
 						GameController.Instance.KusYukari=false;
 						GameController.Instance.KusAsagi=true;
 						
@@ -440,56 +440,56 @@ public class AccAndJoy : MonoBehaviour {
 					
 					// Negative offsets mean the finger is above the anchor, and map to upward
 					// force, up to 15 beyond 0.8 of the radius.
-					if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*8/10){
+					if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*8/10){
 						GameController.Instance.KusYukari=true;
 						GameController.Instance.KusAsagi=false;
 						
 						GameController.Instance.KusForce=15;
 						
 						
-					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*7/10){
+					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*7/10){
 						GameController.Instance.KusYukari=true;
 						GameController.Instance.KusAsagi=false;
 						
 						GameController.Instance.KusForce=13.5f;
 						
-					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*6/10){
+					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*6/10){
 						GameController.Instance.KusYukari=true;
 						GameController.Instance.KusAsagi=false;
 						
 						GameController.Instance.KusForce=11;
 						
-					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*5/10){
+					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*5/10){
 						GameController.Instance.KusYukari=true;
 						GameController.Instance.KusAsagi=false;
 						
 						GameController.Instance.KusForce=10.5f;
 						
-					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*4/10){
+					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*4/10){
 						GameController.Instance.KusYukari=true;
 						GameController.Instance.KusAsagi=false;
 						
 						GameController.Instance.KusForce=9;
 						
-					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*3/10){
+					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*3/10){
 						GameController.Instance.KusYukari=true;
 						GameController.Instance.KusAsagi=false;
 						
 						GameController.Instance.KusForce=6;
 						
-					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*2/10){
+					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*2/10){
 						GameController.Instance.KusYukari=true;
 						GameController.Instance.KusAsagi=false;
 						
 						GameController.Instance.KusForce=3;
 						
-					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*1/10){
+					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) < -(JoystickCircle.fixedHeight/2)*1/10){
 						GameController.Instance.KusYukari=true;
 						GameController.Instance.KusAsagi=false;
 						
 						GameController.Instance.KusForce=2;
 						
-					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) < 0){
+					}else if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) < 0){
 						GameController.Instance.KusYukari=true;
 						GameController.Instance.KusAsagi=false;
 						
@@ -498,7 +498,7 @@ public class AccAndJoy : MonoBehaviour {
 					}
 					
 					// An exact zero offset clears both directions but leaves KusForce unchanged.
-					if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (denemy+Screen.height/2-forjoysticCircle.height/2) == 0){
+					if (Screen.height-pos.y+Screen.height/2-forjoysticCircle.height/2 - (anchory+Screen.height/2-forjoysticCircle.height/2) == 0){
 						GameController.Instance.KusAsagi=false;
 						GameController.Instance.KusYukari=false;
 						
@@ -514,8 +514,8 @@ public class AccAndJoy : MonoBehaviour {
 			
 			if (GameController.Instance.OnGameState==true && PlayerPrefs.GetString("Control_TYPE")=="JOY_R" && dokundu==true){
 				// The rect is 2 × Radius wide, placed so the circle is centred on the anchor.
-				GUI.Label(new Rect(denemx-(Radius),denemy-(Radius),Screen.height/3,Screen.height/3),forjoysticCircle,JoystickCircle);
-				Vector2 joy = new Vector2(denemx - Radius, denemy - Radius);
+				GUI.Label(new Rect(anchorx-(Radius),anchory-(Radius),Screen.height/3,Screen.height/3),forjoysticCircle,JoystickCircle);
+				Vector2 joy = new Vector2(anchorx - Radius, anchory - Radius);
 				Vector2 pin = new Vector2(pos.x - Radius, Screen.height - pos.y - Radius);
 				
 				// Both points are shifted by the same Radius, so this is simply anchor minus

@@ -56,7 +56,7 @@ public class Can : MonoBehaviour
 	public float toplam ;
 	public float cikarma;
 	public float ekleme;
-	bool deneme;
+	bool deathReported;
 	public bool OnGameState = true;
 
 	void Start ()
@@ -64,7 +64,7 @@ public class Can : MonoBehaviour
 		// Energy carries over from the controller, so a value left there by an earlier scene or
 		// run is kept rather than reset to full.
 		toplam = GameController.Instance.toplamCan;
-		deneme = false;
+		deathReported = false;
 		// This only covers the first Update. The upgrade table at the end of Update replaces
 		// cikarma before the second frame.
 		cikarma = 0.15f;
@@ -81,11 +81,11 @@ public class Can : MonoBehaviour
 		if(toplam >= 0) {
 			toplam = toplam - cikarma * Time.timeScale;
 		}
-		else if(toplam < 0 && deneme == false)
+		else if(toplam < 0 && deathReported == false)
 		{
 			// Marks the first frame below zero. The last branch also calls PlayerDied, so
 			// PlayerDied runs on every frame while toplam stays negative.
-			deneme=true;
+			deathReported=true;
 			GameController.Instance.PlayerDied();
 		}else{
 			GameController.Instance.PlayerDied();

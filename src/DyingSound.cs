@@ -12,24 +12,24 @@ public class DyingSound : MonoBehaviour
 
 
     bool death;
-    bool deneme;
+    bool firstDeath;
 
     // Use this for initialization
     void Start()
     {
-        // deneme is never set back to true, so the sound plays once per scene load.
-        deneme = true;
+        // firstDeath is never set back to true, so the sound plays once per scene load.
+        firstDeath = true;
     }
 
     // Update is called once per frame
     void Update()
     {
         death = GameController.Instance.playerDead;
-        if (death && deneme)
+        if (death && firstDeath)
         {
             dyingsoundsource.PlayOneShot(deatheffect);
             death = false;
-            deneme = false;
+            firstDeath = false;
 
 
         }

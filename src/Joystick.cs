@@ -15,8 +15,8 @@ public class Joystick : MonoBehaviour
 	private Vector2 ilkcoor;
 	private float sol;
 	private float top;
-	private float denemx;
-	private float denemy;
+	private float anchorx;
+	private float anchory;
 	private bool ilk = true;
 	 public Vector2 lenght_vector;
 	private bool ClickControl = false;
@@ -108,57 +108,57 @@ public class Joystick : MonoBehaviour
 					// The first point of a press becomes the anchor until release sets ilk again.
 					if(ilk)
 					{
-						denemx = mouseXY.x;
-						denemy = mouseXY.y;
+						anchorx = mouseXY.x;
+						anchory = mouseXY.y;
 						ilk = false;
 					}
-					// rot reduces to mouseXY.y - denemy. A drag of 100 pixels downward tilts the
+					// rot reduces to mouseXY.y - anchory. A drag of 100 pixels downward tilts the
 					// bird -5 degrees about z.
-					rot=(mouseXY.y+(Screen.height/2) - forjoysticCircle.height / 2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2);
+					rot=(mouseXY.y+(Screen.height/2) - forjoysticCircle.height / 2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2);
 					bird.transform.rotation=Quaternion.Euler(0,0,-rot/20f);
 				
 					
 					
-					// Every test below uses the same drag d = mouseXY.y - denemy. A positive d
+					// Every test below uses the same drag d = mouseXY.y - anchory. A positive d
 					// (finger below the anchor) pushes down, in bands at 0.8, 0.6, 0.4, 0.2 and
 					// 0.1 of the radius. With Radius 120, d = 80 passes 72 but not 96, giving
 					// force 4.
-					if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2)> (JoystickCircle.fixedHeight/2)*8/10) // ASAGI 5 
+					if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2)> (JoystickCircle.fixedHeight/2)*8/10) // ASAGI 5 
 				    {
 					GameController.Instance.KusYukari = false;
 					GameController.Instance.KusAsagi = true;
 					GameController.Instance.KusForce = 5; 
 				    }
 		
-					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2)> (JoystickCircle.fixedHeight/2)*6/10) // ASAGI 4
+					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2)> (JoystickCircle.fixedHeight/2)*6/10) // ASAGI 4
 				    {
 					GameController.Instance.KusYukari = false;
 					GameController.Instance.KusAsagi = true;
 					GameController.Instance.KusForce = 4; 
 				    }		
 		
-					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2)> (JoystickCircle.fixedHeight/2)*4/10) // ASAGI 3
+					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2)> (JoystickCircle.fixedHeight/2)*4/10) // ASAGI 3
 				    {
 					GameController.Instance.KusYukari = false;
 					GameController.Instance.KusAsagi = true;
 					GameController.Instance.KusForce = 3; 
 				    }
 		
-					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2)> (JoystickCircle.fixedHeight/2)*2/10) // ASAGI 2,5
+					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2)> (JoystickCircle.fixedHeight/2)*2/10) // ASAGI 2,5
 				    {
 					GameController.Instance.KusYukari = false;
 					GameController.Instance.KusAsagi = true;
 					GameController.Instance.KusForce = 2.5f; 
 				    }
 				
-					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2)> (JoystickCircle.fixedHeight/2)*1/10) // ASAGI 2
+					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2)> (JoystickCircle.fixedHeight/2)*1/10) // ASAGI 2
 				    {
 					GameController.Instance.KusYukari = false;
 					GameController.Instance.KusAsagi = true;
 					GameController.Instance.KusForce = 2; 
 				    }
 				
-					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2) > 0) // ASAGI 1
+					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2) > 0) // ASAGI 1
 				    {
 					GameController.Instance.KusYukari = false;
 					GameController.Instance.KusAsagi = true;
@@ -167,62 +167,62 @@ public class Joystick : MonoBehaviour
 				
 					// A negative d pushes up on a steeper scale, reaching 11 beyond 0.8 of the
 					// radius. The two chains never both match.
-					if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2)< -(JoystickCircle.fixedHeight/2)*8/10)
+					if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2)< -(JoystickCircle.fixedHeight/2)*8/10)
 				    {
 					GameController.Instance.KusYukari = true;
 					GameController.Instance.KusAsagi = false;
 					GameController.Instance.KusForce = 11; 
 				    }
 		
-					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2)< -(JoystickCircle.fixedHeight/2)*7/10)
+					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2)< -(JoystickCircle.fixedHeight/2)*7/10)
 				    {
 					GameController.Instance.KusYukari = true;
 					GameController.Instance.KusAsagi = false;
 					GameController.Instance.KusForce = 8; 
 				    }		
 		
-					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2)< -(JoystickCircle.fixedHeight/2)*6/10)
+					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2)< -(JoystickCircle.fixedHeight/2)*6/10)
 				    {
 					GameController.Instance.KusYukari = true;
 					GameController.Instance.KusAsagi = false;
 					GameController.Instance.KusForce = 7.5f; 
 				    }
 		
-					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2)< -(JoystickCircle.fixedHeight/2)*5/10)
+					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2)< -(JoystickCircle.fixedHeight/2)*5/10)
 				    {
 					GameController.Instance.KusYukari = true;
 					GameController.Instance.KusAsagi = false;
 					GameController.Instance.KusForce = 7; 
 				    }
 				
-					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2)< -(JoystickCircle.fixedHeight/2)*4/10)
+					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2)< -(JoystickCircle.fixedHeight/2)*4/10)
 				    {
 					GameController.Instance.KusYukari = true;
 					GameController.Instance.KusAsagi = false;
 					GameController.Instance.KusForce = 6.5f; 
 				    }
 				
-					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2) < -(JoystickCircle.fixedHeight/2)*3/10)
+					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2) < -(JoystickCircle.fixedHeight/2)*3/10)
 				    {
 					GameController.Instance.KusYukari = true;
 					GameController.Instance.KusAsagi = false;
 					GameController.Instance.KusForce = 5; 
 				    }	
 					
-					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2) < -(JoystickCircle.fixedHeight/2)*2/10)
+					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2) < -(JoystickCircle.fixedHeight/2)*2/10)
 				    {
 					GameController.Instance.KusYukari = true;
 					GameController.Instance.KusAsagi = false;
 					GameController.Instance.KusForce = 3; 
 				    }
-					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2) < -(JoystickCircle.fixedHeight/2)*1/10)
+					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2) < -(JoystickCircle.fixedHeight/2)*1/10)
 				    {
 					GameController.Instance.KusYukari = true;
 					GameController.Instance.KusAsagi = false;
 					GameController.Instance.KusForce = 2; 
 				    }
 				
-					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2) < 0)
+					else if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2) < 0)
 				    {
 					GameController.Instance.KusYukari = true;
 					GameController.Instance.KusAsagi = false;
@@ -231,7 +231,7 @@ public class Joystick : MonoBehaviour
 		
 		
 					// At zero drag both flags clear, but KusForce keeps its last value.
-					if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (denemy+(Screen.height / 2) - forjoysticCircle.height / 2) == 0) 
+					if((mouseXY.y + (Screen.height/2) - forjoysticCircle.height/2) - (anchory+(Screen.height / 2) - forjoysticCircle.height / 2) == 0) 
 				    {
 					GameController.Instance.KusAsagi = false;
 			    	GameController.Instance.KusYukari = false;
@@ -241,14 +241,14 @@ public class Joystick : MonoBehaviour
 		}
 		if(dokundu)
 		{
-			GUI.Label(new Rect((denemx+(Screen.width / 2)- JoystickCircle.fixedHeight/2), (denemy+(Screen.height / 2) - JoystickCircle.fixedHeight/2), Screen.height/3, Screen.height/3), forjoysticCircle,JoystickCircle);
-			Vector2 anan = new Vector2((denemx+(Screen.width / 2) - JoystickCircle.fixedHeight), (denemy+(Screen.height / 2) - JoystickCircle.fixedHeight));
-			Vector2 anamk = new Vector2((mouseXY.x + (Screen.width / 2) - (JoystickCircle.fixedHeight/2)), ((mouseXY.y+(Screen.height / 2) - (JoystickCircle.fixedHeight/2)))); 
+			GUI.Label(new Rect((anchorx+(Screen.width / 2)- JoystickCircle.fixedHeight/2), (anchory+(Screen.height / 2) - JoystickCircle.fixedHeight/2), Screen.height/3, Screen.height/3), forjoysticCircle,JoystickCircle);
+			Vector2 anchor = new Vector2((anchorx+(Screen.width / 2) - JoystickCircle.fixedHeight), (anchory+(Screen.height / 2) - JoystickCircle.fixedHeight));
+			Vector2 finger = new Vector2((mouseXY.x + (Screen.width / 2) - (JoystickCircle.fixedHeight/2)), ((mouseXY.y+(Screen.height / 2) - (JoystickCircle.fixedHeight/2)))); 
 			
 			// Since Radius equals half of fixedHeight, lenght_vector reduces to the anchor minus
 			// the finger.
-			lenght_vector = new Vector2(anan.x-anamk.x+Radius, anan.y-anamk.y+Radius);
-			Vector2 toplam = new Vector2(anan.x+JoystickCircle.fixedHeight/2, anan.y+JoystickCircle.fixedHeight/2);
+			lenght_vector = new Vector2(anchor.x-finger.x+Radius, anchor.y-finger.y+Radius);
+			Vector2 toplam = new Vector2(anchor.x+JoystickCircle.fixedHeight/2, anchor.y+JoystickCircle.fixedHeight/2);
 			if(lenght_vector.sqrMagnitude <= Radius*Radius)
 			{
 				// The offsets sum to minus a twelfth of the screen height, which centres the
@@ -259,7 +259,7 @@ public class Joystick : MonoBehaviour
 			{
 				// Outside the radius, the pin is centred on the rim along the direction from the
 				// anchor to the finger.
-				Vector2 fark = (anamk - toplam);
+				Vector2 fark = (finger - toplam);
 				GUI.Label(new Rect(toplam.x+((fark.normalized.x)*Radius)+(Screen.height/12), toplam.y+((fark.normalized.y)*Radius)+(Screen.height/12), Screen.height/6, Screen.height/6), string.Empty, JoystickPin);	
 			}
 			else

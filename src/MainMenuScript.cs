@@ -519,7 +519,7 @@ public class MainMenuScript : MonoBehaviour {
             }
             if (TiltSelection == true)
             {
-                bool isEruyor = false;
+                bool inRange = false;
                 float xde = Input.acceleration.x;
                 float yde = Input.acceleration.z;
                 guiplaybutton = false;
@@ -546,7 +546,7 @@ public class MainMenuScript : MonoBehaviour {
                     }
                     else if (xde < -0.35f && xde> -0.85f)
                     {
-                        isEruyor = true;
+                        inRange = true;
                         GUI.Button(new Rect(en / 3.75f, boy / 3f - xde * (boy / 3.5f), en / 5.5f, boy / 50), string.Empty, CallibrationStick);
                     }
                     else
@@ -560,8 +560,8 @@ public class MainMenuScript : MonoBehaviour {
                 }
                 
                 // Done is offered only while x is strictly inside the range, which is the only
-                // case where isEruyor gets set.
-                if (isEruyor)
+                // case where inRange gets set.
+                if (inRange)
                 {
                     if (GUI.Button(new Rect(en / 2.35f + en / 20f, boy / 2f - boy / 60, en / 3f - en / 10f, boy / 4f - boy / 20), "Done", DoneButton))
                     {

@@ -94,11 +94,11 @@ public class MainMenuTouchForSlideGui : MonoBehaviour {
         // Only the first OnGUI call in the app uses depth 0; every later frame draws at depth 2.
         guiDepth = 2;
 
-        GUIStyle lolStyle = new GUIStyle();
+        GUIStyle invisibleStyle = new GUIStyle();
         // An invisible full-screen button catches any tap; each tap starts another retract
         // coroutine, so the earliest pending one closes the panels three seconds after the first
         // tap of a burst.
-        if (GUI.Button(new Rect(0, 0, en, boy), string.Empty, lolStyle))
+        if (GUI.Button(new Rect(0, 0, en, boy), string.Empty, invisibleStyle))
         {
             yazilarikaydir = true;
             StartCoroutine(Yazilarigericek(3f));

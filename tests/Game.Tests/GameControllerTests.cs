@@ -1,4 +1,4 @@
-// GameController and CameraShake (issue 3) in the Gameplay scene: death and the card draw, each
+// GameController and CameraShake in the Gameplay scene: death and the card draw, each
 // card's result with the run's coins and best score saved, the shield, the fading messages, the
 // distance, the camera shake. Cards are tapped where their camera shows them.
 using System.Linq;
